@@ -1,0 +1,55 @@
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+
+public class GameTests
+{
+    readonly StringWriter log = new();
+    MenuController Menu => (MenuController)SceneManager.behaviour;
+
+    public GameTests()
+    {
+        Console.SetOut(log);
+        Time.time = 0;
+        Program.Start();
+    }
+
+    [Fact]
+    public void SettingsAndMenuSwapThePanels()
+    {
+        Assert.Contains("MenuPanel shown\n[0] SettingsPanel hidden", $"{log}");
+        Menu.OnSettings();
+        Assert.EndsWith("MenuPanel hidden\n[0] SettingsPanel shown\n", $"{log}");
+        Menu.OnMenu();
+        Assert.EndsWith("MenuPanel shown\n[0] SettingsPanel hidden\n", $"{log}");
+    }
+
+    [Fact]
+    public void ChangeQualityShowsEachInTurnAndWraps()
+    {
+        Menu.ChangeQuality();
+        Menu.ChangeQuality();
+        Menu.ChangeQuality();
+        Assert.EndsWith("Quality: Low\n[0] Quality: High\n[0] Quality: Low\n", $"{log}");
+    }
+
+    [Fact]
+    public void ExitQuits()
+    {
+        Menu.OnExit();
+        Assert.True(Application.quit);
+    }
+
+    [Fact]
+    public void NewGamePlaysTheVideoThenTheGameSpinsTheArrowsAndReloads()
+    {
+        Menu.OnNewGame();
+        Time.Run(21.9f);
+        Assert.Equal("Video", SceneManager.GetActiveScene().name);
+        Time.Run(10.1f);
+        Assert.Contains("[22] LoadArrows hidden", $"{log}");
+        Assert.Contains("[24] LoadArrows shown", $"{log}");
+        Assert.Contains("[24] iTween RotateBy LoadArrows z -360", $"{log}");
+        Assert.Contains("[32] Scene Game", $"{log}");
+    }
+}
