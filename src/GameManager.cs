@@ -25,6 +25,9 @@ public class GameManager : MonoBehaviour
 
         // Arrows stay hidden for two seconds before the spin and countdown start.
         Invoke("OnStart", 2);
+
+        Appodeal.initialize(appKey, 129);
+        StartCoroutine(ShowAppodeal(appodealDelay));
     }
 
     /// <summary>

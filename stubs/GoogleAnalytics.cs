@@ -1,4 +1,4 @@
-// Stand-in for the Google Analytics plugin: logs each event and sends nothing.
+// Stand-in for the Google Analytics plugin: logs each event.
 using UnityEngine;
 
 public class GoogleAnalytics

@@ -1,4 +1,4 @@
-// Stand-in for Unity's scene manager: the build list, each scene a behaviour type and its serialized values.
+// Stand-in for Unity's scene manager.
 namespace UnityEngine.SceneManagement;
 
 public record Scene(string name, Type type, Dictionary<string, object> fields);

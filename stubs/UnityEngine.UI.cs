@@ -1,4 +1,4 @@
-// Stand-in for Unity's UI text: setting it shows the text on the console.
+// Stand-in for Unity's UI text.
 namespace UnityEngine.UI;
 
 public class Text

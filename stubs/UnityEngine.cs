@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: a simulated clock runs Invokes and coroutines, and the console is the screen.
+// Stand-in for the Unity engine: a simulated clock, and the console as the screen.
 using System.Collections;
 using System.Reflection;
 

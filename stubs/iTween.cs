@@ -1,4 +1,4 @@
-// Stand-in for iTween: logs each tween it is asked for and animates nothing.
+// Stand-in for iTween: logs each tween.
 using UnityEngine;
 
 public class iTween

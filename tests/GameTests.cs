@@ -52,4 +52,13 @@ public class GameTests
         Assert.Contains("[24] iTween RotateBy LoadArrows z -360", $"{log}");
         Assert.Contains("[32] Scene Game", $"{log}");
     }
+
+    [Fact]
+    public void GameShowsAnAdEvery3SecondsAndAgainAfterReload()
+    {
+        Menu.OnNewGame();
+        Time.Run(35);
+        foreach (var at in new[] { 25, 28, 31, 35 }) Assert.Contains($"[{at}] Appodeal show 129", $"{log}");
+        Assert.Equal(5, $"{log}".Split("Appodeal show").Length);
+    }
 }
