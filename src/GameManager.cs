@@ -21,7 +21,7 @@ public class GameManager : MonoBehaviour
     {
         GoogleAnalytics.instance.LogEvent("Scene", "ApplicationStars");
 
-        LoadArrows.gameObject.SetActive(false);
+        LoadArrows.SetActive(false);
 
         // Arrows stay hidden for two seconds before the spin and countdown start.
         Invoke("OnStart", 2);
@@ -47,7 +47,7 @@ public class GameManager : MonoBehaviour
 
     private void OnStart()
     {
-        LoadArrows.gameObject.SetActive(true);
+        LoadArrows.SetActive(true);
         StartCoroutine(FillBar());
 
         GoogleAnalytics.instance.LogEvent("OnStart", "ClickedNextButton");

@@ -35,7 +35,6 @@ public static class Time
 
 public record GameObject(string name)
 {
-    public GameObject gameObject => this;
     public void SetActive(bool value) => Debug.Log(name + (value ? " shown" : " hidden"));
 }
 
